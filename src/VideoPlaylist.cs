@@ -63,8 +63,7 @@ namespace Zenvitor.Net.Video.Extend
                 if (page < 1)
                     page = 1;
 
-                enumVideoPlaylistWebsite website = GetDomainFromUrl(url);
-                switch (website)
+                switch (GetDomainFromUrl(url))
                 {
                     case enumVideoPlaylistWebsite.nhk_or_jp:
                         playlist = new nhk_or_jp().GetList(url, page);
